@@ -38,7 +38,7 @@ namespace ChakrasEditor
             string[] lines = File.ReadAllLines(file);
             // Only lines whose first character is ';' are comments. A leading space makes it a
             // data line.
-            var nonCommentedLines = lines.Where(x => !x.StartsWith(';'));
+            var nonCommentedLines = lines.Where(x => !x.StartsWith(";"));
             // Markers must match exactly, so trailing spaces break them.
             if (nonCommentedLines.Count(x => x == "LEVEL_START") != 1)
             {
