@@ -60,7 +60,7 @@ namespace ChakrasEditor
             var tsb = (sender as ToolStripButton);
             var item = tsb.Tag as Item;
             // Insets the item by 4 pixels on each side, so the width is reduced by 8.
-            ItemRenderer.DrawItem(item, e.Graphics, tsb.Font, 4, 4, e.ClipRectangle.Width - 8, e.ClipRectangle.Height - 8);
+            ItemRenderer.DrawItem(item, e.Graphics, tsb.Font, 4, 4, tsb.Width - 8, tsb.Height - 8);
         }
 
         /// <summary>

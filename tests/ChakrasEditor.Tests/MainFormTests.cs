@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -77,6 +78,25 @@ namespace ChakrasEditor.Tests
 
             Assert.Same(Item.GreenSink3, _editor.CurrentItem);
             Assert.Equal(new[] { Item.GreenSink3 }, _items.Items.Cast<ToolStripButton>().Where(b => b.Checked).Select(b => b.Tag));
+        }
+
+        [Fact]
+        public void ItemButtonIsPaintedInsideItselfWithItsSinkNumber()
+        {
+            ToolStripButton button = ButtonFor(Item.RedSink1);
+            using (var bitmap = new Bitmap(_items.Width, _items.Height))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.Black);
+                var args = new PaintEventArgs(g, new Rectangle(Point.Empty, bitmap.Size));
+                button.GetType().GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { args });
+
+                int red = Color.Red.ToArgb();
+                Assert.Equal(red, bitmap.GetPixel(4, 4).ToArgb());
+                Assert.NotEqual(red, bitmap.GetPixel(button.Width - 4, 4).ToArgb());
+                var inside = Enumerable.Range(4, button.Width - 8).SelectMany(x => Enumerable.Range(4, button.Height - 8).Select(y => bitmap.GetPixel(x, y).ToArgb()));
+                Assert.Contains(Color.White.ToArgb(), inside);
+            }
         }
 
         [Fact]
