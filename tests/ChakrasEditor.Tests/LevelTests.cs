@@ -9,7 +9,7 @@ namespace ChakrasEditor.Tests
     {
         private static readonly string Row = string.Concat(Enumerable.Repeat("..", Level.SIDE));
 
-        private static Level Load(string text)
+        internal static Level Load(string text)
         {
             string file = Path.GetTempFileName();
             try

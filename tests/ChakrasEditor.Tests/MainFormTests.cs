@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,14 +35,7 @@ namespace ChakrasEditor.Tests
 
         private ToolStripButton ButtonFor(Item item) => _items.Items.Cast<ToolStripButton>().Single(b => b.Tag == item);
 
-        private Level EditorLevel()
-        {
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, _editor.GetLevelInTextFormat());
-            Level level = Level.FromFile(file);
-            File.Delete(file);
-            return level;
-        }
+        private Level EditorLevel() => LevelTests.Load(_editor.GetLevelInTextFormat());
 
         private void Press(MouseButtons button, int x, int y)
         {
