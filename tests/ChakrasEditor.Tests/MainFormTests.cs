@@ -35,6 +35,8 @@ namespace ChakrasEditor.Tests
 
         private ToolStripButton ButtonFor(Item item) => _items.Items.Cast<ToolStripButton>().Single(b => b.Tag == item);
 
+        private object[] CheckedItems() => _items.Items.Cast<ToolStripButton>().Where(b => b.Checked).Select(b => b.Tag).ToArray();
+
         private Level EditorLevel() => LevelTests.Load(_editor.GetLevelInTextFormat());
 
         private void Press(MouseButtons button, int x, int y)
@@ -48,7 +50,7 @@ namespace ChakrasEditor.Tests
         public void StartsWithItemButtonsWallChosenAndTheDefaultLevel()
         {
             Assert.Equal(Item.GetAllItems(), _items.Items.Cast<ToolStripItem>().Select(b => b.Tag));
-            Assert.Equal(new[] { Item.Wall }, _items.Items.Cast<ToolStripButton>().Where(b => b.Checked).Select(b => b.Tag));
+            Assert.Equal(new[] { Item.Wall }, CheckedItems());
             Assert.Same(Item.Wall, _editor.CurrentItem);
 
             Level level = EditorLevel();
@@ -69,7 +71,7 @@ namespace ChakrasEditor.Tests
             ButtonFor(Item.GreenSink3).PerformClick();
 
             Assert.Same(Item.GreenSink3, _editor.CurrentItem);
-            Assert.Equal(new[] { Item.GreenSink3 }, _items.Items.Cast<ToolStripButton>().Where(b => b.Checked).Select(b => b.Tag));
+            Assert.Equal(new[] { Item.GreenSink3 }, CheckedItems());
         }
 
         [Fact]
