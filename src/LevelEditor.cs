@@ -33,6 +33,9 @@ namespace ChakrasEditor
 
         private void pnl_MouseMove(object sender, MouseEventArgs e)
         {
+            // No level has been set yet, so there is no cell to paint.
+            if (_lev == null) return;
+
             Panel pnl = sender as Panel;
             // The scale is truncated. A 471-pixel panel gives 14-pixel cells, and clicks in the
             // leftover right strip compute x ≥ 32 and are ignored.

@@ -39,11 +39,12 @@ namespace ChakrasEditor.Tests
 
         private Level EditorLevel() => LevelTests.Load(_editor.GetLevelInTextFormat());
 
-        private void Press(MouseButtons button, int x, int y)
+        private void Press(MouseButtons button, int x, int y, Panel grid = null)
         {
-            int cellWidth = _grid.Width / Level.SIDE, cellHeight = _grid.Height / Level.SIDE;
+            grid = grid ?? _grid;
+            int cellWidth = grid.Width / Level.SIDE, cellHeight = grid.Height / Level.SIDE;
             var args = new MouseEventArgs(button, 1, x * cellWidth + 1, y * cellHeight + 1, 0);
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_grid, new object[] { args });
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
         }
 
         [Fact]
@@ -107,6 +108,12 @@ namespace ChakrasEditor.Tests
             _editor.Dirty = false;
             Press(MouseButtons.Left, 4, 6);
             Assert.False(_editor.Dirty);
+
+            using (var noLevel = new LevelEditor { CurrentItem = Item.Crate })
+            {
+                Press(MouseButtons.Left, 4, 6, noLevel.Controls.OfType<Panel>().Single());
+                Assert.False(noLevel.Dirty);
+            }
         }
     }
 }
