@@ -158,8 +158,8 @@ namespace ChakrasEditor
         }
 
         /// <summary>
-        /// Returns true when the caller may drop the current level: either nothing is unsaved or
-        /// the user chose No. Cancel returns false.
+        /// Returns true when the caller may drop the current level: nothing is unsaved, the user
+        /// chose No, or the user chose Yes and the save succeeded. Cancel returns false.
         /// </summary>
         private bool PromptToSaveIfDirty()
         {
@@ -173,7 +173,7 @@ namespace ChakrasEditor
                 else if (result == DialogResult.Yes)
                 {
                     tsbSave.PerformClick();
-                    return false;
+                    return !this.levelEditor1.Dirty;
                 }
                 else return true;
             }
