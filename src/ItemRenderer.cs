@@ -23,8 +23,8 @@ namespace ChakrasEditor
             if (i.SinkValue != null)
             {
                 using (Font boldFont = new Font(f, FontStyle.Bold))
+                using (var format = new StringFormat())
                 {
-                    var format = new StringFormat();
                     format.LineAlignment = StringAlignment.Center;
                     format.Alignment = StringAlignment.Center;
 
