@@ -28,7 +28,7 @@ namespace ChakrasEditor
                 {
                     // Default level: walls on every edge (index 0 and SIDE-1), the player at
                     // (1,1), and empty space elsewhere.
-                    _contents[x, y] = x == 0 || y == 0 || x == 31 || y == 31 ? Item.Wall : x == 1 && y == 1 ? Item.Player : Item.Space;
+                    _contents[x, y] = x == 0 || y == 0 || x == SIDE - 1 || y == SIDE - 1 ? Item.Wall : x == 1 && y == 1 ? Item.Player : Item.Space;
                 }
             }
         }
