@@ -39,8 +39,8 @@ namespace ChakrasEditor
             Panel pnl = sender as Panel;
             // The scale is truncated. A 471-pixel panel gives 14-pixel cells, and clicks in the
             // leftover right strip compute x ≥ 32 and are ignored.
-            int xScale = (int)(pnl.Width / (double)Level.SIDE);
-            int yScale = (int)(pnl.Height / (double)Level.SIDE);
+            int xScale = pnl.Width / Level.SIDE;
+            int yScale = pnl.Height / Level.SIDE;
             // The panel is narrower than 32 pixels, so there is no cell to hit and the division
             // below would be by zero.
             if (xScale == 0 || yScale == 0) return;
@@ -71,8 +71,8 @@ namespace ChakrasEditor
             if (_lev == null) return;
 
             Panel pnl = sender as Panel;
-            int xScale = (int)(pnl.Width / (double)Level.SIDE);
-            int yScale = (int)(pnl.Height / (double)Level.SIDE);
+            int xScale = pnl.Width / Level.SIDE;
+            int yScale = pnl.Height / Level.SIDE;
 
             for (int x = 0; x < Level.SIDE; x++)
             {
