@@ -45,7 +45,7 @@ namespace ChakrasEditor
 
         private void ItemToolStripButton_Click(object sender, EventArgs e)
         {
-            var tsb = (sender as ToolStripButton);
+            var tsb = sender as ToolStripButton;
             // Assumes tstItems holds only ToolStripButtons, since the loop casts every item. It
             // keeps exactly one button checked.
             foreach (ToolStripButton tsb2 in this.tstItems.Items)
@@ -57,7 +57,7 @@ namespace ChakrasEditor
 
         private void ItemToolStripButton_Paint(object sender, PaintEventArgs e)
         {
-            var tsb = (sender as ToolStripButton);
+            var tsb = sender as ToolStripButton;
             var item = tsb.Tag as Item;
             // Insets the item by 4 pixels on each side, so the width is reduced by 8.
             ItemRenderer.DrawItem(item, e.Graphics, tsb.Font, 4, 4, tsb.Width - 8, tsb.Height - 8);
